@@ -101,5 +101,14 @@ namespace MvcApplication3.Tests {
             Orders copy = (Orders)serializer.ReadObject(stream);
             Assert.Equal(new object[] { 10248, "Reims", 32.38m }, new object[] { copy.OrderID, copy.ShipCity, copy.Freight });
         }
+
+        [Fact]
+        public void OpensFromTheConfigurationFile() {
+            File.Delete("Northwind.db");
+            NewDatabase("INSERT INTO Orders (OrderID, ShipCity) VALUES (10248, 'Reims');", "Northwind.db");
+            using (NorthwindEntities1 context = new NorthwindEntities1()) {
+                Assert.Equal("Reims", context.Orders.Single().ShipCity);
+            }
+        }
     }
 }
