@@ -14,7 +14,7 @@ namespace MvcApplication3.Tests {
 
         // Makes a new SQLite file from Models/Northwind.sql with the given rows; returns its EntityClient connection string.
         private static string NewDatabase(string rows, string file = null) {
-            file = file ?? Path.GetTempFileName();
+            file = file ?? Guid.NewGuid() + ".db";
             using (SqliteConnection connection = new SqliteConnection("Data Source=" + file)) {
                 connection.Open();
                 SqliteCommand command = connection.CreateCommand();
